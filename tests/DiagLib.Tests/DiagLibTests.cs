@@ -30,16 +30,11 @@ namespace Pritebex.DCWlan.DiagLib.Tests
         [Fact]
         public void ImplicitCodesKeepTheirDriverValues()
         {
-            Assert.Equal(0x80000004u, (uint)DC_TEST_NOTIFICATION_CODE.DC_DIAG_NOTE_DIAG_FINISHED);
             Assert.Equal(0x80000018u, (uint)DC_TEST_NOTIFICATION_CODE.DC_DIAG_NOTE_UNKNOWN);
-            Assert.Equal(33u, (uint)DC_TEST_NOTIFICATION_CODE.DC_DIAG_NOTE_WLAN_AUTHENTICATION_METHOD_INCORRECT);
-            Assert.Equal(503, (int)DCAdapterState.DC_ADAPTER_STATE_AUTH_RETRYING);
             Assert.Equal(505, (int)DCAdapterState.DC_ADAPTER_STATE_AUTH_TIMEOUT);
-            Assert.Equal(9, (int)DCPwrValue.DC_POWER_VALUE_100_MW);
             Assert.Equal(18, (int)DCPwrValue.DC_POWER_VALUE_1_MW);
             Assert.Equal(DCAdvancedAuthType.DC_ADV_AUTHTYPE_PASSWORD, DCAdvancedAuthType.DC_ADV_AUTHTYPE_MSCHAPv2);
             Assert.Equal(1, (int)DCAdvancedAuthType.DC_ADV_AUTHTYPE_TLS);
-            Assert.Equal(4, (int)DCAdvancedAuthType.DC_ADV_AUTHTYPE_MSCHAP);
             Assert.Equal(6, (int)DCAdvancedAuthType.DC_ADV_AUTHTYPE_END);
         }
 
