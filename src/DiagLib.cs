@@ -392,7 +392,7 @@ namespace Pritebex.DCWlan.DiagLib
         IANA_EAP_SIM = 18,
         IANA_EAP_TTLS = 21,
         IANA_PEAP = 25,
-        IANA_MS_CHAP_V2 = 26 + 3,
+        IANA_MS_CHAP_V2 = 29,
         IANA_EAP_FAST = 43,
         IANA_PSK = 47,
         IANA_EXT_TYPE = 254,
