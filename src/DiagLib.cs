@@ -1,9 +1,7 @@
 using System;
 using System.Collections;
-using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using System.Threading;
-using System.Net.NetworkInformation;
 namespace Pritebex.DCWlan.DiagLib
 {
     #region internal class
